@@ -1,0 +1,20 @@
+using Avalonia;
+using Avalonia.Controls.ApplicationLifetimes;
+using Avalonia.Markup.Xaml;
+using Client_App.DBAPIFactory;
+using Client_App.ViewModels;
+using Client_App.Views;
+
+namespace Client_App
+{
+    public class App : Application
+    {
+        public override void Initialize() => AvaloniaXamlLoader.Load(this);
+
+        public override void OnFrameworkInitializationCompleted()
+        {
+            new DataContext().Database.EnsureCreated();
+            ((IClassicDesktopStyleApplicationLifetime)ApplicationLifetime).MainWindow = new MainWindow { DataContext = new MainWindowVM() };
+        }
+    }
+}
