@@ -1,5 +1,3 @@
-using Avalonia;
-
 namespace Client_App
 {
     public class Program

@@ -1,6 +1,3 @@
-using Microsoft.EntityFrameworkCore;
-using Models.Collections;
-
 namespace Client_App.DBAPIFactory
 {
     public class DataContext(string path = null) : DbContext

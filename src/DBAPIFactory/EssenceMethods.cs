@@ -1,4 +1,3 @@
-using Microsoft.EntityFrameworkCore;
 using Models.Collections;
 
 namespace Client_App.DBAPIFactory

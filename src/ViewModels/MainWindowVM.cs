@@ -1,9 +1,7 @@
 using System.Collections.ObjectModel;
 using Client_App.Commands.AsyncCommands;
 using Client_App.Commands.AsyncCommands.ExcelExport.Snk;
-using Client_App.DBAPIFactory;
 using Client_App.ViewModels.MainWindowTabs;
-using Models.Collections;
 
 namespace Client_App.ViewModels
 {

@@ -1,7 +1,4 @@
 using System.Windows.Input;
-using Avalonia;
-using Avalonia.Controls;
-using Avalonia.Controls.ApplicationLifetimes;
 
 namespace Client_App.Commands.AsyncCommands
 {
@@ -9,7 +6,8 @@ namespace Client_App.Commands.AsyncCommands
     {
         public event EventHandler CanExecuteChanged { add { } remove { } }
 
-        protected static Window MainWindow => ((IClassicDesktopStyleApplicationLifetime)Application.Current.ApplicationLifetime).MainWindow;
+        // the file dialogs of the main window
+        protected static IStorageProvider Dialogs => ((IClassicDesktopStyleApplicationLifetime)Application.Current.ApplicationLifetime).MainWindow.StorageProvider;
 
         public bool CanExecute(object parameter) => true;
 

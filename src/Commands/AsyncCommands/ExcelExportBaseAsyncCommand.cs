@@ -1,8 +1,3 @@
-using Avalonia.Platform.Storage;
-using EFCoreSecondTry.DBModels.Documents.Client;
-using Models.Collections;
-using OfficeOpenXml;
-
 namespace Client_App.Commands.AsyncCommands
 {
     public abstract class ExcelExportBaseAsyncCommand : BaseAsyncCommand
@@ -11,7 +6,7 @@ namespace Client_App.Commands.AsyncCommands
 
         public override async Task AsyncExecute(object parameter)
         {
-            if (parameter is Report report && await MainWindow.StorageProvider.SaveFilePickerAsync(new() { DefaultExtension = "xlsx" }) is { } file)
+            if (parameter is Report report && await Dialogs.SaveFilePickerAsync(new()) is { } file)
             {
                 Export(report, file.TryGetLocalPath());
             }

@@ -1,5 +1,3 @@
-using Models.Collections;
-
 namespace Client_App.Commands.AsyncCommands
 {
     public class ExcelExportFormAnalysisAsyncCommand : ExcelExportBaseAsyncCommand

@@ -1,24 +1,22 @@
-using Avalonia.Platform.Storage;
-using Client_App.DBAPIFactory;
-using Client_App.ViewModels;
-using Models.Collections;
-
 namespace Client_App.Commands.AsyncCommands
 {
     public abstract class ImportBaseAsyncCommand(MainWindowVM mainWindowVM) : BaseAsyncCommand
     {
         public override async Task AsyncExecute(object parameter)
         {
-            foreach (var file in await MainWindow.StorageProvider.OpenFilePickerAsync(new() { AllowMultiple = true }))
+            foreach (var file in await Dialogs.OpenFilePickerAsync(new() { AllowMultiple = true }))
             {
                 Import(file.TryGetLocalPath());
             }
         }
 
+        // each report is added as a new one, whatever ids it had where it was read
         public void Import(string path)
         {
             foreach (var report in Read(path))
             {
+                report.Id = 0;
+                report.Rows.ForEach(x => x.Id = 0);
                 EssenceMethods.ReportMethods.Add(report);
                 mainWindowVM.Reports.Add(report);
             }

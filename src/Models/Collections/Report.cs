@@ -1,5 +1,3 @@
-using EFCoreSecondTry.DBModels.Documents.Client;
-
 namespace Models.Collections
 {
     public class Report

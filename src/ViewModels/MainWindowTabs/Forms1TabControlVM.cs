@@ -1,5 +1,3 @@
-using Models.Collections;
-
 namespace Client_App.ViewModels.MainWindowTabs
 {
     public class Forms1TabControlVM(MainWindowVM mainWindowVM)

@@ -4,7 +4,6 @@ using Client_App.ViewModels;
 using Client_App.Views;
 using EFCoreSecondTry.DBModels.Documents.Client;
 using Microsoft.EntityFrameworkCore;
-using Models.Collections;
 using MsBox.Avalonia;
 using MsBox.Avalonia.Enums;
 using OfficeOpenXml;
@@ -77,8 +76,7 @@ namespace Client_App.Commands.AsyncCommands.ExcelExport.Snk
                     }
                     else if (row.OperationCode is ['3' or '4' or '5', ..])
                     {
-                        error = !onHand ? InventoryErrorTypeEnum.UnInventoriedUnitGivenAway
-                            : balance == 0 ? InventoryErrorTypeEnum.ReDeRegistration
+                        error = !onHand ? InventoryErrorTypeEnum.UnInventoriedUnitGivenAway : balance == 0 ? InventoryErrorTypeEnum.ReDeRegistration
                             : row.Quantity > balance ? InventoryErrorTypeEnum.QuantityGivenExceedsAvailable : null;
                         balance = Math.Max(0, balance - row.Quantity);
                     }

@@ -1,7 +1,3 @@
-using Client_App.DBAPIFactory;
-using EFCoreSecondTry.DBModels.Documents.Client;
-using Models.Collections;
-
 namespace Client_App.Commands.AsyncCommands.ExcelExport.Snk
 {
     public abstract class ExcelExportSnkBaseAsyncCommand : ExcelExportBaseAsyncCommand

@@ -1,0 +1,10 @@
+global using Avalonia;
+global using Avalonia.Controls.ApplicationLifetimes;
+global using Avalonia.Markup.Xaml;
+global using Avalonia.Platform.Storage;
+global using Client_App.DBAPIFactory;
+global using Client_App.ViewModels;
+global using EFCoreSecondTry.DBModels.Documents.Client;
+global using Microsoft.EntityFrameworkCore;
+global using Models.Collections;
+global using OfficeOpenXml;
