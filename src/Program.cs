@@ -1,7 +1,6 @@
-namespace Client_App
+namespace Client_App;
+
+public class Program
 {
-    public class Program
-    {
-        public static void Main(string[] args) => AppBuilder.Configure<App>().UsePlatformDetect().StartWithClassicDesktopLifetime(args);
-    }
+    public static void Main(string[] args) => AppBuilder.Configure<App>().UsePlatformDetect().StartWithClassicDesktopLifetime(args);
 }

@@ -1,9 +1,8 @@
-namespace Client_App.DBAPIFactory
-{
-    public class DataContext(string path = null) : DbContext
-    {
-        public DbSet<Report> Reports { get; set; }
+namespace Client_App.DBAPIFactory;
 
-        protected override void OnConfiguring(DbContextOptionsBuilder options) => options.UseSqlite($"Data Source={Path.GetFullPath(path ?? "Local.RAODB")}");
-    }
+public class DataContext(string path = null) : DbContext
+{
+    public DbSet<Report> Reports { get; set; }
+
+    protected override void OnConfiguring(DbContextOptionsBuilder options) => options.UseSqlite($"Data Source={Path.GetFullPath(path ?? "Local.RAODB")}");
 }

@@ -1,13 +1,12 @@
-namespace Client_App.DBAPIFactory
+namespace Client_App.DBAPIFactory;
+
+public interface IEssenceMethods
 {
-    public interface IEssenceMethods
-    {
-    }
+}
 
-    public interface IEssenceMethods<T> : IEssenceMethods
-    {
-        List<T> GetAll(string path = null);
+public interface IEssenceMethods<T> : IEssenceMethods
+{
+    List<T> GetAll(string path = null);
 
-        void Add(T item);
-    }
+    void Add(T item);
 }

@@ -1,12 +1,8 @@
 using Avalonia.Controls;
 
-namespace Client_App.Views
+namespace Client_App.Views;
+
+public class MainWindow : Window
 {
-    public class MainWindow : Window
-    {
-        public MainWindow()
-        {
-            AvaloniaXamlLoader.Load(this);
-        }
-    }
+    public MainWindow() => AvaloniaXamlLoader.Load(this);
 }

@@ -1,18 +1,16 @@
 using System.Windows.Input;
 
-namespace Client_App.Commands.AsyncCommands
+namespace Client_App.Commands.AsyncCommands;
+
+public abstract class BaseAsyncCommand : ICommand
 {
-    public abstract class BaseAsyncCommand : ICommand
-    {
-        public event EventHandler CanExecuteChanged { add { } remove { } }
+    public event EventHandler CanExecuteChanged { add { } remove { } }
 
-        // the file dialogs of the main window
-        protected static IStorageProvider Dialogs => ((IClassicDesktopStyleApplicationLifetime)Application.Current.ApplicationLifetime).MainWindow.StorageProvider;
+    protected static IStorageProvider Dialogs => ((IClassicDesktopStyleApplicationLifetime)Application.Current.ApplicationLifetime).MainWindow.StorageProvider;
 
-        public bool CanExecute(object parameter) => true;
+    public bool CanExecute(object parameter) => true;
 
-        public async void Execute(object parameter) => await AsyncExecute(parameter);
+    public async void Execute(object parameter) => await AsyncExecute(parameter);
 
-        public abstract Task AsyncExecute(object parameter);
-    }
+    public abstract Task AsyncExecute(object parameter);
 }

@@ -1,27 +1,20 @@
-namespace Client_App.Commands.AsyncCommands
+namespace Client_App.Commands.AsyncCommands;
+
+public abstract class ImportBaseAsyncCommand(MainWindowVM mainWindowVM) : BaseAsyncCommand
 {
-    public abstract class ImportBaseAsyncCommand(MainWindowVM mainWindowVM) : BaseAsyncCommand
+    public override async Task AsyncExecute(object parameter) =>
+        (await Dialogs.OpenFilePickerAsync(new() { AllowMultiple = true })).ToList().ForEach(file => Import(file.TryGetLocalPath()));
+
+    public void Import(string path)
     {
-        public override async Task AsyncExecute(object parameter)
+        foreach (var report in Read(path))
         {
-            foreach (var file in await Dialogs.OpenFilePickerAsync(new() { AllowMultiple = true }))
-            {
-                Import(file.TryGetLocalPath());
-            }
+            report.Id = 0;
+            report.Rows.ForEach(x => x.Id = 0);
+            EssenceMethods.ReportMethods.Add(report);
+            mainWindowVM.Reports.Add(report);
         }
-
-        // each report is added as a new one, whatever ids it had where it was read
-        public void Import(string path)
-        {
-            foreach (var report in Read(path))
-            {
-                report.Id = 0;
-                report.Rows.ForEach(x => x.Id = 0);
-                EssenceMethods.ReportMethods.Add(report);
-                mainWindowVM.Reports.Add(report);
-            }
-        }
-
-        protected abstract List<Report> Read(string path);
     }
+
+    protected abstract List<Report> Read(string path);
 }

@@ -1,7 +1,6 @@
-namespace Client_App.Commands.AsyncCommands
+namespace Client_App.Commands.AsyncCommands;
+
+public class ImportRaodbAsyncCommand(MainWindowVM mainWindowVM) : ImportBaseAsyncCommand(mainWindowVM)
 {
-    public class ImportRaodbAsyncCommand(MainWindowVM mainWindowVM) : ImportBaseAsyncCommand(mainWindowVM)
-    {
-        protected override List<Report> Read(string path) => EssenceMethods.ReportMethods.GetAll(path);
-    }
+    protected override List<Report> Read(string path) => EssenceMethods.ReportMethods.GetAll(path);
 }

@@ -1,9 +1,8 @@
-namespace Client_App.ViewModels.MainWindowTabs
-{
-    public class Forms1TabControlVM(MainWindowVM mainWindowVM)
-    {
-        public MainWindowVM MainWindowVM { get; } = mainWindowVM;
+namespace Client_App.ViewModels.MainWindowTabs;
 
-        public Report SelectedReport { get; set; }
-    }
+public class Forms1TabControlVM(MainWindowVM mainWindowVM)
+{
+    public MainWindowVM MainWindowVM { get; } = mainWindowVM;
+
+    public Report SelectedReport { get; set; }
 }

@@ -1,12 +1,11 @@
-namespace EFCoreSecondTry.DBModels.Documents.Client
+namespace EFCoreSecondTry.DBModels.Documents.Client;
+
+public class Form1
 {
-    public class Form1
-    {
-        public int Id { get; set; }
-        public string OperationCode { get; set; }
-        public string OperationDate { get; set; }
-        public string PassportNumber { get; set; }
-        public string FactoryNumber { get; set; }
-        public int Quantity { get; set; }
-    }
+    public int Id { get; set; }
+    public string OperationCode { get; set; }
+    public string OperationDate { get; set; }
+    public string PassportNumber { get; set; }
+    public string FactoryNumber { get; set; }
+    public int Quantity { get; set; }
 }
