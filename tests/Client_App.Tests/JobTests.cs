@@ -34,10 +34,10 @@ public class JobTests
     {
         Start(Report(1), Report(2));
         var raodb = Path.GetFullPath("Local.RAODB");
-        var vm = Start();
+        var vm = Start(Report(1));
         vm.ImportRaodb.Import(raodb);
-        Assert.Equal([1, 2], vm.Reports.Select(x => x.Rows.Count));
-        Assert.Equal(2, new MainWindowVM().Reports.Count);
+        Assert.Equal([1, 1, 2], vm.Reports.Select(x => x.Rows.Count));
+        Assert.Equal(3, new MainWindowVM().Reports.Count);
     }
 
     [Fact]
@@ -57,7 +57,8 @@ public class JobTests
     {
         Start().ExcelExportFormAnalysis.Export(Report(2), "out.xlsx");
         using var package = new ExcelPackage(new FileInfo("out.xlsx"));
-        Assert.Equal("1|3|4|5|6|11|01.01.2024|A|B|1|1|3|4|5|6|12|02.01.2024|A|B|2||||||||||",
-            string.Join("|", ((object[,])package.Workbook.Worksheets.First().Cells["A2:J4"].Value).Cast<object>()));
+        Assert.Equal("Рег. №|ОКПО|Форма|Дата начала периода|Дата конца периода|Код операции|Дата операции|Номер паспорта|Заводской номер|Количество|"
+            + "1|3|4|5|6|11|01.01.2024|A|B|1|1|3|4|5|6|12|02.01.2024|A|B|2||||||||||",
+            string.Join("|", ((object[,])package.Workbook.Worksheets.First().Cells["A1:J4"].Value).Cast<object>()));
     }
 }
